@@ -28,7 +28,7 @@ public class DetailsRenderer : MonoBehaviour
         _unityUnitDisplaySize = MeanSeaLevel * 0.2f;
         // Overrides the Rotator's inspector value at startup; the reset button sets the same
         // figure.
-        _earthRotator.rotationsPerMinute = (float) 0.65721625;
+        _earthRotator.rotationsPerMinute = 0.65721625f;
     }
 
     void OnGUI()
@@ -67,7 +67,7 @@ public class DetailsRenderer : MonoBehaviour
         if (GUI.Button(new Rect(Screen.width - 300, 130, 280, 30),"Use E2 values"))
         {
             _camera.transform.position = new Vector3(_camera.transform.position.x, _camera.transform.position.y, -12.656009f);
-            _earthRotator.rotationsPerMinute = (float)0.65721625;
+            _earthRotator.rotationsPerMinute = 0.65721625f;
         }
     }
 }
