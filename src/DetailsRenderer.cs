@@ -49,9 +49,9 @@ public class DetailsRenderer : MonoBehaviour
         // -12.656009 that is 7.656009 units.
         var unityUnitDistance = (Mathf.Abs(position.z) - 5.0f) * _unityUnitDisplaySize;
         // Speed is omega times radius in m/s; multiplying by 3.6 converts it to km/h.
-        var tan = _angularVelocity * Mathf.Abs(position.z) * _unityUnitDisplaySize * 3.6f;
+        var tangentialSpeed = _angularVelocity * Mathf.Abs(position.z) * _unityUnitDisplaySize * 3.6f;
         
-        GUI.Label(new Rect(10, 10, Screen.width - 330, 20), "Speed:\t" + $"{System.Math.Round(tan):#,###0}" + " km/h");
+        GUI.Label(new Rect(10, 10, Screen.width - 330, 20), "Speed:\t" + $"{System.Math.Round(tangentialSpeed):#,###0}" + " km/h");
         GUI.Label(new Rect(10, 30, Screen.width - 330, 20), "Altitude:\t" + $"{System.Math.Round(unityUnitDistance):#,###0}" + " m");
         
         GUI.Label(new Rect(10, Screen.height - 30, Screen.width - 20, 20), "Pre-alpha \"gameplay\"");
